@@ -1,0 +1,100 @@
+/*
+ * Opens one process-wide connection to the nexo Sfera and logs an operator in, keeping the
+ * resulting handle in a static field that the other classes read directly. The constructor
+ * connects only while that field is still null, so the first instance in the process opens the
+ * connection and every later instance reuses it. The disposal methods only record that this
+ * instance was disposed and leave the shared handle in place.
+ */
+using InsERT.Mox.Product;
+using InsERT.Moria.ModelDanych;
+using InsERT.Moria.ModelOrganizacyjny;
+using InsERT.Moria.Sfera;
+using System;
+
+namespace elmeTia.NexoDocumentFactory.Sphere
+{
+    /// <summary>
+    /// Klasa połaczenia z NEXO
+    /// </summary>
+    public class Cl_NexoSphere : IDisposable
+    {
+        /// <summary>
+        /// Uchwyt Sferay
+        /// </summary>
+        public static Uchwyt vrcSfera = null;
+
+        /// <summary>
+        /// Set to true by the first Dispose call, whether it comes from Dispose() or from the
+        /// finalizer.
+        /// </summary>
+        private bool vrcDisposed; // = false;
+        private bool vrcMustDispose; // = false;
+
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        public Cl_NexoSphere()
+        {
+            // The handle is static, so this check spans all instances: only the first construction
+            // in the process connects and logs in.
+            if (vrcSfera == null)
+            {
+                // Connects with fixed connection data and fixed operator credentials, so changing
+                // the target database or operator means editing this call.
+                ConnectNexo(DanePolaczenia.Jawne(".\\sql2012", "Nexo_Baza 01_04_2014Ttest", true), "Szef", "<password>");
+            }
+        }
+
+        /// <summary>
+        /// Połącz z NEXO
+        /// </summary>
+        /// <param name="vrpDane"></param>
+        /// <param name="vrpUser"></param>
+        /// <param name="vrpPassword"></param>
+        public void ConnectNexo(DanePolaczenia vrpDane, string vrpUser, string vrpPassword)
+        {
+            DanePolaczenia polaczenie = vrpDane;
+            MenedzerPolaczen menedzer = new MenedzerPolaczen();
+            // Polacz replaces any handle already in the static field, so a second ConnectNexo call
+            // moves every reader of vrcSfera onto the new connection.
+            vrcSfera = menedzer.Polacz(polaczenie, ProductId.Subiekt);
+            // The handle is stored before login, so if login throws, vrcSfera stays non-null and
+            // later constructors will not try to connect again.
+            vrcSfera.ZalogujOperatora(vrpUser, vrpPassword);
+        }
+
+        #region Disposable
+
+        /// <summary>
+        /// Dipose the client work object
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            // Stops the finalizer from calling Dispose(false) again after an explicit Dispose.
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Destructro - ensure that object are destoroyed 
+        /// </summary>
+        ~Cl_NexoSphere()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Dispose 
+        /// </summary>
+        /// <param name="vrpDisposing"></param>
+        protected virtual void Dispose(bool vrpDisposing)
+        {
+            if (!vrcDisposed)
+            {
+                vrcMustDispose = false;
+            }
+            vrcDisposed = true;
+        }
+        #endregion
+    }
+}
