@@ -17,16 +17,13 @@ using elmeTia.SystemInterfaces.OwnField;
 using elmeTia.SystemInterfaces.Settings;
 using elmeTia.Utilities;
 using InsERT.Mox.Documents;
-using InsERT.Mox.Functioning;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Mox.Validation;
 using InsERT.Moria;
 using InsERT.Moria.API;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.BusinessOperations.OwnFields;
 using InsERT.Moria.Dokumenty;
 using InsERT.Moria.Dokumenty.Logistyka;
-using InsERT.Moria.Magazyny.JednostkiMiar;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.Sfera;
@@ -35,7 +32,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using InsERT.Mox.VAT;
 
 namespace elmeTia.NexoDocumentFactory.Document
 {
@@ -419,7 +415,7 @@ namespace elmeTia.NexoDocumentFactory.Document
         /// <param name="vrpDocument"></param>
         public void DeleteDocument(I_Document vrpDocument)
         {
-            ((IObiektBiznesowy)vrpDocument).Usun();
+            ((I_BiznessObject)vrpDocument).BusinessObject.Usun();
         }
 
         /// <summary>
@@ -555,6 +551,8 @@ namespace elmeTia.NexoDocumentFactory.Document
                 {
                     case E_SphereDocumentType.SalesInvoice:
                         return Cl_NexoSphere.vrcSfera.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.FakturaVAT;
+                    case E_SphereDocumentType.WarehouseTransfer:
+                        return Cl_NexoSphere.vrcSfera.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.PrzyjecieMiedzymagazynowe;
                     case E_SphereDocumentType.ReceiveNote:
                         return Cl_NexoSphere.vrcSfera.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.PrzychodWewnetrzny;
                     case E_SphereDocumentType.IssueNote:

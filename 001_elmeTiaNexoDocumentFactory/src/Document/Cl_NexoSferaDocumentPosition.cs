@@ -11,7 +11,6 @@ using elmeTia.SystemInterfaces.Document;
 using elmeTia.SystemInterfaces.ObjectField;
 using elmeTia.SystemInterfaces.OwnField;
 using InsERT.Mox.Documents;
-using InsERT.Moria.BusinessOperations.OwnFields;
 using InsERT.Moria.ModelDanych;
 using System;
 

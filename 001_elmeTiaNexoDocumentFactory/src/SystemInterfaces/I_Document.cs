@@ -1,0 +1,9 @@
+namespace elmeTia.SystemInterfaces.Document
+{
+    /// <summary>
+    /// Dokument
+    /// </summary>
+    public interface I_Document
+    {
+    }
+}

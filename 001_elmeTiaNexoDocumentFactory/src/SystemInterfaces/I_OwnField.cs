@@ -1,0 +1,9 @@
+namespace elmeTia.SystemInterfaces.OwnField
+{
+    /// <summary>
+    /// Pole własne
+    /// </summary>
+    public interface I_OwnField
+    {
+    }
+}
