@@ -60,6 +60,7 @@ public class FactoryTests
     public void Transfer_SavesBothWarehouses_AndLoadsBackAsTransfer()
     {
         var transfer = factory.CreateWarehouseTransfer(1, 2);
+        Assert.Equal("Cl_WarehouseTransfer", transfer.GetType().Name);
         factory.AddPositionToDocument(transfer, 1).Quantity = 4;
         factory.SaveDocument(transfer);
 

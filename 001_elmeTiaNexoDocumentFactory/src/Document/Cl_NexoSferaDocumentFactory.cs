@@ -189,7 +189,7 @@ namespace elmeTia.NexoDocumentFactory.Document
         /// <returns>Przesunięcie miedzymagazynowe</returns>
         public I_Document CreateWarehouseTransfer(int vrpSourceWarehouseId, int vrpDestinationWarehouseId)
         {
-            Cl_WarehouseReceipt document = new Cl_WarehouseReceipt(AddDocument(E_SphereDocumentType.WarehouseTransfer));
+            Cl_WarehouseTransfer document = new Cl_WarehouseTransfer(AddDocument(E_SphereDocumentType.WarehouseTransfer));
             document.SourceWarehouseId = vrpSourceWarehouseId;
             document.DestinationWarehouseId = vrpDestinationWarehouseId;
             // The transfer is also added to vrcObjectsToDispose, which in this file is filled only
