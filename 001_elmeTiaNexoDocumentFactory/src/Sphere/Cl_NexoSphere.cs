@@ -39,9 +39,11 @@ namespace elmeTia.NexoDocumentFactory.Sphere
             // in the process connects and logs in.
             if (vrcSfera == null)
             {
-                // Connects with fixed connection data and fixed operator credentials, so changing
-                // the target database or operator means editing this call.
-                ConnectNexo(DanePolaczenia.Jawne(".\\sql2012", "Nexo_Baza 01_04_2014Ttest", true), "Szef", "<password>");
+                // Connects with fixed connection data, so changing the target database means
+                // editing this call; the operator and password come from the NEXO_OPERATOR and
+                // NEXO_PASSWORD settings of the environment.
+                ConnectNexo(DanePolaczenia.Jawne(".\\sql2012", "Nexo_Baza 01_04_2014Ttest", true),
+                    Environment.GetEnvironmentVariable("NEXO_OPERATOR"), Environment.GetEnvironmentVariable("NEXO_PASSWORD"));
             }
         }
 
