@@ -82,7 +82,7 @@ public class FactoryTests
         line.Term = new DateTime(2027, 1, 15);
         line.MeasureQuantity = 6;
         line.Price = 19;
-        Assert.Equal(18.00m, line.Price);
+        Assert.Equal(19m, line.Price);
         factory.SaveDocument(invoice);
 
         var loaded = (Cl_SferaDocument)factory.LoadDocument(IdOf(invoice));
@@ -90,7 +90,7 @@ public class FactoryTests
         var stored = loaded.DanePositions.Single();
         Assert.Equal((line.Id, 1, 3m, 10m, "ziarnista", new DateTime(2027, 1, 15), 6m, 19m, "szt."),
             (stored.Id, stored.PozycjaTowaruId, stored.Ilosc, stored.Cena.RabatProcent, stored.Opis, stored.Termin.Value,
-             stored.IloscWJednostceBazowej, stored.CenaEwidencyjna, stored.JednostkaMagazynowa().JednostkaMiary.Nazwa));
+             stored.IloscWJednostceBazowej, stored.Cena.NettoPoRabacie, stored.JednostkaMagazynowa().JednostkaMiary.Nazwa));
     }
 
     [Fact]

@@ -56,7 +56,12 @@ namespace InsERT.Moria.ModelDanych
     {
         public decimal Netto { get; set; }
         public decimal RabatProcent { get; set; }
-        public decimal NettoPoRabacie => Math.Round(Netto * (100 - RabatProcent) / 100, 2);
+        /// <summary>Setting it keeps the discount and sets the price before it.</summary>
+        public decimal NettoPoRabacie
+        {
+            get => Math.Round(Netto * (100 - RabatProcent) / 100, 2);
+            set => Netto = value * 100 / (100 - RabatProcent);
+        }
     }
 
     public class PozycjaDokumentu

@@ -107,11 +107,10 @@ namespace elmeTia.NexoDocumentFactory.Document
         /// </summary>
         public decimal Price
         {
-            // Reading gives NettoPoRabacie from the line's Cena, while writing goes to
-            // CenaEwidencyjna, so a written value and the value read back come from different
-            // fields.
+            // Reading and writing both use NettoPoRabacie, the net price after discount, of the
+            // line's Cena.
             get { return vrcInsertPosition.Cena.NettoPoRabacie; }
-            set { vrcInsertPosition.CenaEwidencyjna = value; }
+            set { vrcInsertPosition.Cena.NettoPoRabacie = value; }
         }
 
         /// <summary>
