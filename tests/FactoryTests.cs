@@ -20,6 +20,7 @@ public class FactoryTests
         connection.Open();
         var command = connection.CreateCommand();
         command.CommandText = @"INSERT OR IGNORE INTO Magazyny (Id, Symbol) VALUES (1, 'MAG1'), (2, 'MAG2');
+            INSERT OR IGNORE INTO Konfiguracje (Id, Symbol) VALUES (5, 'DD');
             INSERT OR IGNORE INTO Asortymenty (Id, Symbol, Jednostka, CenaNetto) VALUES (1, 'KAWA', 'szt.', '20.00');";
         command.ExecuteNonQuery();
         Cl_Connection.Connection = connection;
@@ -49,11 +50,15 @@ public class FactoryTests
     }
 
     [Fact]
-    public void DefinableDocument_SavesInTheFirstWarehouse()
+    public void DefinableDocument_SavesItsConfiguration_InTheGivenOrFirstWarehouse()
     {
-        var document = factory.CreateDefinableDocument(5);
-        factory.SaveDocument(document);
-        Assert.Equal(1, ((Cl_SferaDocument)document).NexoDocument.Dane.Magazyn.Id);
+        foreach (var warehouseId in new[] { 0, 2 })
+        {
+            var document = factory.CreateDefinableDocument(5, warehouseId);
+            factory.SaveDocument(document);
+            Assert.Equal("DD", TypeOf(document));
+            Assert.Equal(warehouseId == 0 ? 1 : 2, ((Cl_SferaDocument)document).NexoDocument.Dane.Magazyn.Id);
+        }
     }
 
     [Fact]

@@ -12,6 +12,7 @@ namespace InsERT.Moria.Sfera
     internal class BazaDanych
     {
         private const string Schemat = @"
+CREATE TABLE IF NOT EXISTS Konfiguracje (Id INTEGER PRIMARY KEY, Symbol TEXT NOT NULL);
 CREATE TABLE IF NOT EXISTS Magazyny (Id INTEGER PRIMARY KEY, Symbol TEXT NOT NULL, Nazwa TEXT);
 CREATE TABLE IF NOT EXISTS Asortymenty (Id INTEGER PRIMARY KEY, Symbol TEXT NOT NULL, Nazwa TEXT,
     Jednostka TEXT NOT NULL, CenaNetto TEXT NOT NULL);
@@ -28,6 +29,11 @@ CREATE TABLE IF NOT EXISTS PozycjeDokumentow (Id INTEGER PRIMARY KEY AUTOINCREME
         {
             this.polaczenie = polaczenie;
             Polecenie(Schemat).ExecuteNonQuery();
+        }
+
+        public List<Konfiguracja> Konfiguracje()
+        {
+            return Czytaj("SELECT Id, Symbol FROM Konfiguracje ORDER BY Id", r => new Konfiguracja(r.GetString(1)) { Id = r.GetInt32(0) });
         }
 
         public List<Magazyn> Magazyny()

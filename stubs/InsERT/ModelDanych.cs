@@ -25,6 +25,8 @@ namespace InsERT.Moria.ModelDanych
             Symbol = symbol;
         }
 
+        public int Id { get; set; }
+
         public string Symbol { get; }
     }
 

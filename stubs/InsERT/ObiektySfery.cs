@@ -120,6 +120,7 @@ namespace InsERT.Moria.Dokumenty
     public interface IKonfiguracje
     {
         DaneDomyslneKonfiguracji DaneDomyslne { get; }
+        IDane<Konfiguracja> Dane { get; }
     }
 
     public class DaneDomyslneKonfiguracji
@@ -136,9 +137,16 @@ namespace InsERT.Moria.Dokumenty
         public Konfiguracja PrzyjecieMiedzymagazynowe { get; } = new Konfiguracja("MM");
     }
 
+    /// <summary>The default configurations, and in Dane the definable ones that the database holds.</summary>
     internal class Konfiguracje : IKonfiguracje
     {
+        public Konfiguracje(BazaDanych baza)
+        {
+            Dane = new Dane<Konfiguracja>(baza.Konfiguracje);
+        }
+
         public DaneDomyslneKonfiguracji DaneDomyslne { get; } = new DaneDomyslneKonfiguracji();
+        public IDane<Konfiguracja> Dane { get; }
     }
 
     /// <summary>A document as a business object: its data, its lines, save and delete.</summary>

@@ -58,7 +58,7 @@ namespace InsERT.Moria.Sfera
         {
             object obiekt = typeof(T).Name switch
             {
-                nameof(IKonfiguracje) => new Konfiguracje(),
+                nameof(IKonfiguracje) => new Konfiguracje(baza),
                 nameof(IMagazyny) => new Magazyny(baza),
                 nameof(IAsortymenty) => new Asortymenty.Asortymenty(baza),
                 nameof(IDokumenty) => new Dokumenty.Dokumenty(baza),

@@ -161,16 +161,18 @@ namespace elmeTia.NexoDocumentFactory.Document
         /// <param name="vrpWarehouseId">Id magazynu w którym dokument ma zostać utworzony</param>
         public I_Document CreateDefinableDocument(int vrpDefinableDocumentId, int vrpWarehouseId = 0)
         {
-            // The document is always started from the sales invoice configuration returned by
-            // AddDocument, whatever definable document id is passed.
-            var doc = AddDocument(E_SphereDocumentType.SalesInvoice);
+            // The document is started from the configuration with the given id among those that
+            // IKonfiguracje lists; First throws when there is none.
+            var doc = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IKonfiguracje>().Dane.Wszystkie().First(k => k.Id == vrpDefinableDocumentId);
             try
             {
                 // Wszystkie lists all warehouses and FirstOrDefault takes the first one returned;
-                // with no warehouses it gives null, and null is what gets assigned to Magazyn.
+                // with no warehouses it gives null, and null is what gets assigned to Magazyn. A
+                // warehouse id other than 0 replaces it on save, as in CreateDocument.
                 var whs = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IMagazyny>().Dane.Wszystkie().FirstOrDefault();
                 var whsTmo = new Cl_WarehouseReceipt(doc);
                 whsTmo.NexoDocument.Dane.Magazyn = whs;
+                whsTmo.SourceWarehouseId = vrpWarehouseId;
                 return whsTmo;
             }
             catch (Exception ex)
