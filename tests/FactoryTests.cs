@@ -21,7 +21,8 @@ public class FactoryTests
         var command = connection.CreateCommand();
         command.CommandText = @"INSERT OR IGNORE INTO Magazyny (Id, Symbol) VALUES (1, 'MAG1'), (2, 'MAG2');
             INSERT OR IGNORE INTO Konfiguracje (Id, Symbol) VALUES (5, 'DD');
-            INSERT OR IGNORE INTO Asortymenty (Id, Symbol, Jednostka, CenaNetto) VALUES (1, 'KAWA', 'szt.', '20.00');";
+            INSERT OR IGNORE INTO Asortymenty (Id, Symbol, Jednostka, CenaNetto) VALUES (1, 'KAWA', 'szt.', '20.00');
+            INSERT OR IGNORE INTO JednostkiAsortymentow (AsortymentId, Jednostka) VALUES (1, 'opak.');";
         command.ExecuteNonQuery();
         Cl_Connection.Connection = connection;
     }
@@ -87,13 +88,15 @@ public class FactoryTests
         line.Term = new DateTime(2027, 1, 15);
         line.MeasureQuantity = 6;
         line.Price = 19;
+        line.UoM = "opak.";
+        Assert.Throws<InvalidOperationException>(() => line.UoM = "kg");
         Assert.Equal(19m, line.Price);
         factory.SaveDocument(invoice);
 
         var loaded = (Cl_SferaDocument)factory.LoadDocument(IdOf(invoice));
         Assert.Equal("Cl_SalesInvoice", loaded.GetType().Name);
         var stored = loaded.DanePositions.Single();
-        Assert.Equal((line.Id, 1, 3m, 10m, "ziarnista", new DateTime(2027, 1, 15), 6m, 19m, "szt."),
+        Assert.Equal((line.Id, 1, 3m, 10m, "ziarnista", new DateTime(2027, 1, 15), 6m, 19m, "opak."),
             (stored.Id, stored.PozycjaTowaruId, stored.Ilosc, stored.Cena.RabatProcent, stored.Opis, stored.Termin.Value,
              stored.IloscWJednostceBazowej, stored.Cena.NettoPoRabacie, stored.JednostkaMagazynowa().JednostkaMiary.Nazwa));
     }

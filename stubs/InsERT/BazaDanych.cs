@@ -16,6 +16,8 @@ CREATE TABLE IF NOT EXISTS Konfiguracje (Id INTEGER PRIMARY KEY, Symbol TEXT NOT
 CREATE TABLE IF NOT EXISTS Magazyny (Id INTEGER PRIMARY KEY, Symbol TEXT NOT NULL, Nazwa TEXT);
 CREATE TABLE IF NOT EXISTS Asortymenty (Id INTEGER PRIMARY KEY, Symbol TEXT NOT NULL, Nazwa TEXT,
     Jednostka TEXT NOT NULL, CenaNetto TEXT NOT NULL);
+CREATE TABLE IF NOT EXISTS JednostkiAsortymentow (AsortymentId INTEGER NOT NULL REFERENCES Asortymenty(Id),
+    Jednostka TEXT NOT NULL, PRIMARY KEY (AsortymentId, Jednostka));
 CREATE TABLE IF NOT EXISTS Dokumenty (Id INTEGER PRIMARY KEY AUTOINCREMENT, Symbol TEXT NOT NULL,
     MagazynId INTEGER NOT NULL REFERENCES Magazyny(Id), MagazynDocelowyId INTEGER REFERENCES Magazyny(Id));
 CREATE TABLE IF NOT EXISTS PozycjeDokumentow (Id INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -42,14 +44,19 @@ CREATE TABLE IF NOT EXISTS PozycjeDokumentow (Id INTEGER PRIMARY KEY AUTOINCREME
                 r => new Magazyn { Id = r.GetInt32(0), Symbol = r.GetString(1), Nazwa = r.IsDBNull(2) ? null : r.GetString(2) });
         }
 
+        /// <summary>Products with their sales unit and the other units that JednostkiAsortymentow gives them.</summary>
         public List<Asortyment> Asortymenty()
         {
-            return Czytaj("SELECT Id, Symbol, Nazwa, Jednostka, CenaNetto FROM Asortymenty ORDER BY Id",
+            var jednostki = Czytaj("SELECT AsortymentId, Jednostka FROM JednostkiAsortymentow", r => (Id: r.GetInt32(0), Nazwa: r.GetString(1)));
+            var asortymenty = Czytaj("SELECT Id, Symbol, Nazwa, Jednostka, CenaNetto FROM Asortymenty ORDER BY Id",
                 r => new Asortyment
                 {
                     Id = r.GetInt32(0), Symbol = r.GetString(1), Nazwa = r.IsDBNull(2) ? null : r.GetString(2),
                     JednostkaSprzedazy = new JednostkaMiaryAsortymentu(r.GetString(3)), CenaNetto = r.GetDecimal(4)
                 });
+            foreach (var a in asortymenty)
+                a.Jednostki = jednostki.Where(j => j.Id == a.Id).Select(j => new JednostkaMiaryAsortymentu(j.Nazwa)).Prepend(a.JednostkaSprzedazy).ToList();
+            return asortymenty;
         }
 
         /// <summary>Stored documents, without their lines; with no symbols given, of every kind.</summary>

@@ -51,6 +51,8 @@ namespace InsERT.Moria.ModelDanych
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
         public JednostkaMiaryAsortymentu JednostkaSprzedazy { get; set; }
+        /// <summary>Every unit the product is dealt in, its sales unit first.</summary>
+        public List<JednostkaMiaryAsortymentu> Jednostki { get; set; }
         public decimal CenaNetto { get; set; }
     }
 
@@ -68,12 +70,12 @@ namespace InsERT.Moria.ModelDanych
 
     public class PozycjaDokumentu
     {
-        private readonly JednostkaMiaryAsortymentu jednostka;
-
         public PozycjaDokumentu(JednostkaMiaryAsortymentu jednostka)
         {
-            this.jednostka = jednostka;
+            Jednostka = jednostka;
         }
+
+        public JednostkaMiaryAsortymentu Jednostka { get; set; }
 
         public int Id { get; set; }
         public int LP { get; set; }
@@ -87,7 +89,7 @@ namespace InsERT.Moria.ModelDanych
 
         public JednostkaMiaryAsortymentu JednostkaMagazynowa()
         {
-            return jednostka;
+            return Jednostka;
         }
     }
 

@@ -1,7 +1,8 @@
 /*
  * Wraps one ERP document line (PozycjaDokumentu) behind the I_DocumentPosition interface, passing
  * reads and writes of quantity, price, discount, unit, description, term and base-unit quantity
- * straight through to the wrapped object. The factory creates a wrapper when it adds a line and
+ * straight through to the wrapped object; a unit is written by picking the product's unit of
+ * that name. The factory creates a wrapper when it adds a line and
  * unwraps it through InsertPosition when it removes one. Several getters turn ERP values into int,
  * decimal or DateTime with Convert, and PositionField builds its object-field view on first read
  * and keeps it.
@@ -10,9 +11,12 @@ using elmeTia.SystemInterfaces.Collection;
 using elmeTia.SystemInterfaces.Document;
 using elmeTia.SystemInterfaces.ObjectField;
 using elmeTia.SystemInterfaces.OwnField;
+using elmeTia.NexoDocumentFactory.Sphere;
 using InsERT.Mox.Documents;
+using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;
 using System;
+using System.Linq;
 
 namespace elmeTia.NexoDocumentFactory.Document
 {
@@ -88,9 +92,13 @@ namespace elmeTia.NexoDocumentFactory.Document
         public string UoM
         {
             get { return vrcInsertPosition.JednostkaMagazynowa().JednostkaMiary.Nazwa; }
-            // The setter assigns Nazwa on the unit of measure reached through the line's warehouse
-            // unit; it does not pick a different unit for the line.
-            set { vrcInsertPosition.JednostkaMagazynowa().JednostkaMiary.Nazwa = value; }
+            // The setter gives the line the unit of that name among its product's units, and
+            // First throws when the product has no such unit.
+            set
+            {
+                vrcInsertPosition.Jednostka = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IAsortymenty>().Dane.Wszystkie()
+                    .Single(l => l.Id == vrcInsertPosition.PozycjaTowaruId).Jednostki.First(l => l.JednostkaMiary.Nazwa == value);
+            }
         }
 
         /// <summary>
