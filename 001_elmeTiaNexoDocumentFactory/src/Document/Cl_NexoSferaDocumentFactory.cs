@@ -401,8 +401,8 @@ namespace elmeTia.NexoDocumentFactory.Document
                 {
                     // Only the key of the first member error of the first error goes into the
                     // message, and any other errors are dropped; if that first error has no member
-                    // errors, the inner First throws InvalidOperationException instead.
-                    throw new ArgumentException(errors.First().MemberErrors.First().Key.ToString());
+                    // errors, the error itself goes into the message.
+                    throw new ArgumentException(errors.First().MemberErrors.FirstOrDefault().Key?.ToString() ?? errors.First().ToString());
                 }
             }
             else
@@ -572,16 +572,15 @@ namespace elmeTia.NexoDocumentFactory.Document
                     case E_SphereDocumentType.NamedBillOfSale:
                         return Cl_NexoSphere.vrcSfera.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.ParagonImienny;
                     default:
-                        // Types with no case throw here, but the catch below replaces this
-                        // ArgumentException, so its message never reaches the caller.
+                        // Types with no case throw here, and the catch below passes on this
+                        // ArgumentException's message.
                         throw new ArgumentException("Nieobsłużony typ dokumentu w Cl_Sphere");
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // The bare catch throws a new Exception with no message and no inner exception, so
-                // callers see neither the original text nor its type.
-                throw new Exception();
+                // The new Exception keeps the original's message and holds it as inner exception.
+                throw new Exception(ex.Message, ex);
             }
         }
 

@@ -1,8 +1,8 @@
 /*
  * Opens one process-wide connection to the nexo Sfera and logs an operator in, keeping the
  * resulting handle in a static field that the other classes read directly. The constructor
- * connects only while that field is still null, so the first instance in the process opens the
- * connection and every later instance reuses it. The disposal methods only record that this
+ * connects only while that field is still null, so the first instance whose login succeeds opens
+ * the connection and every later instance reuses it. The disposal methods only record that this
  * instance was disposed and leave the shared handle in place.
  */
 using InsERT.Mox.Product;
@@ -35,8 +35,8 @@ namespace elmeTia.NexoDocumentFactory.Sphere
         /// </summary>
         public Cl_NexoSphere()
         {
-            // The handle is static, so this check spans all instances: only the first construction
-            // in the process connects and logs in.
+            // The handle is static, so this check spans all instances: constructions connect and
+            // log in until one of them succeeds.
             if (vrcSfera == null)
             {
                 // Connects with fixed connection data, so changing the target database means
@@ -57,12 +57,12 @@ namespace elmeTia.NexoDocumentFactory.Sphere
         {
             DanePolaczenia polaczenie = vrpDane;
             MenedzerPolaczen menedzer = new MenedzerPolaczen();
-            // Polacz replaces any handle already in the static field, so a second ConnectNexo call
-            // moves every reader of vrcSfera onto the new connection.
-            vrcSfera = menedzer.Polacz(polaczenie, ProductId.Subiekt);
-            // The handle is stored before login, so if login throws, vrcSfera stays non-null and
-            // later constructors will not try to connect again.
-            vrcSfera.ZalogujOperatora(vrpUser, vrpPassword);
+            // The new handle replaces any handle already in the static field, so a second
+            // ConnectNexo call moves every reader of vrcSfera onto the new connection. It is
+            // stored only after login, so if login throws, later constructors try again.
+            Uchwyt sfera = menedzer.Polacz(polaczenie, ProductId.Subiekt);
+            sfera.ZalogujOperatora(vrpUser, vrpPassword);
+            vrcSfera = sfera;
         }
 
         #region Disposable
