@@ -1,11 +1,3 @@
-using System;
-using System.Reflection.Emit;
-using System.Data.OleDb;
-using System.Reflection;
-using System.Data.SqlClient;
-using System.Data.Sql;
-using System.Data.Common;
-
 namespace ADODB
 {
 	/// <summary>
