@@ -163,17 +163,17 @@ namespace elmeTia.NexoDocumentFactory.Document
         {
             // The document is started from the configuration with the given id among those that
             // IKonfiguracje lists; First throws when there is none.
-            var doc = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IKonfiguracje>().Dane.Wszystkie().First(k => k.Id == vrpDefinableDocumentId);
+            var configuration = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IKonfiguracje>().Dane.Wszystkie().First(k => k.Id == vrpDefinableDocumentId);
             try
             {
                 // Wszystkie lists all warehouses and FirstOrDefault takes the first one returned;
                 // with no warehouses it gives null, and null is what gets assigned to Magazyn. A
                 // warehouse id other than 0 replaces it on save, as in CreateDocument.
                 var whs = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IMagazyny>().Dane.Wszystkie().FirstOrDefault();
-                var whsTmo = new Cl_WarehouseReceipt(doc);
-                whsTmo.NexoDocument.Dane.Magazyn = whs;
-                whsTmo.SourceWarehouseId = vrpWarehouseId;
-                return whsTmo;
+                var document = new Cl_WarehouseReceipt(configuration);
+                document.NexoDocument.Dane.Magazyn = whs;
+                document.SourceWarehouseId = vrpWarehouseId;
+                return document;
             }
             catch (Exception ex)
             {
@@ -242,13 +242,13 @@ namespace elmeTia.NexoDocumentFactory.Document
             {
                 // Wszystkie lists every product, and SingleOrDefault then picks the one with the
                 // given id; it throws when two match and gives null when none does.
-                var asortimenty1 = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IAsortymenty>().Dane.Wszystkie();
-                Asortyment asortiment = asortimenty1.SingleOrDefault(l => l.Id == vrpSystemProductId);
+                var asortymenty = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IAsortymenty>().Dane.Wszystkie();
+                Asortyment asortyment = asortymenty.SingleOrDefault(l => l.Id == vrpSystemProductId);
                 // New lines always start with quantity 1 in the product's sales unit, and callers
                 // change Quantity on the returned wrapper afterwards; an unknown product id leaves
-                // asortiment null, so reading JednostkaSprzedazy throws and the catch below
+                // asortyment null, so reading JednostkaSprzedazy throws and the catch below
                 // rewraps it.
-                var position = document.Positions.Dodaj(asortiment, 1, asortiment.JednostkaSprzedazy);
+                var position = document.Positions.Dodaj(asortyment, 1, asortyment.JednostkaSprzedazy);
                 // The wrapper keeps the ERP line object itself, so setting its properties edits
                 // the line on the document.
                 return new Cl_NexoSferaDocumentPosition(position);
@@ -265,9 +265,9 @@ namespace elmeTia.NexoDocumentFactory.Document
         /// <summary>
         /// Oznacza dokument jako nadrzędny automatycznie wstępując dane
         /// </summary>
-        /// <param name="vrlChildDocument">Dokument kolejny</param>
+        /// <param name="vrpChildDocument">Dokument kolejny</param>
         /// <param name="vrpBaseDocumentId">Id dokumentu kojarzonego</param>
-        public void BasedOnAnotherDocument(I_Document vrlChildDocument, int vrpBaseDocumentId)
+        public void BasedOnAnotherDocument(I_Document vrpChildDocument, int vrpBaseDocumentId)
         {
             throw new NotImplementedException();
         }
@@ -327,8 +327,8 @@ namespace elmeTia.NexoDocumentFactory.Document
                 case E_SphereDocumentType.WarehouseTransfer:
                     // Transfers are looked up among the IPrzyjeciaMiedzymagazynowe objects, in the
                     // same two steps as sales invoices, and wrapped in Cl_WarehouseTransfer.
-                    var DokumentPZ = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IPrzyjeciaMiedzymagazynowe>().Dane.Wszystkie().Where(l => l.Id == vrpDocumentId).First();
-                    return new Cl_WarehouseTransfer(Cl_NexoSphere.vrcSfera.PodajObiektTypu<IPrzyjeciaMiedzymagazynowe>().Znajdz(DokumentPZ));
+                    var DokumentMM = Cl_NexoSphere.vrcSfera.PodajObiektTypu<IPrzyjeciaMiedzymagazynowe>().Dane.Wszystkie().Where(l => l.Id == vrpDocumentId).First();
+                    return new Cl_WarehouseTransfer(Cl_NexoSphere.vrcSfera.PodajObiektTypu<IPrzyjeciaMiedzymagazynowe>().Znajdz(DokumentMM));
                 case E_SphereDocumentType.WarehouseReceipt:
                 case E_SphereDocumentType.WarehouseShipment:
                 case E_SphereDocumentType.ReceiveNote:

@@ -19,7 +19,7 @@ namespace elmeTia.SystemInterfaces.Document
         I_Document CreateWarehouseOrder(int vrpOrdererWarehouseId, int vrpRealizationWarehouseId);
         I_Document CreatePartialFinalSalesInvoice(int vrpWarehouseId = 0);
         I_DocumentPosition AddPositionToDocument(I_Document vrpDocument, int vrpSystemProductId);
-        void BasedOnAnotherDocument(I_Document vrlChildDocument, int vrpBaseDocumentId);
+        void BasedOnAnotherDocument(I_Document vrpChildDocument, int vrpBaseDocumentId);
         void RemovePositionFromDocument(I_Document vrpDocument, I_DocumentPosition vrpPosition);
         I_Document LoadDocument(int vrpDocumentId);
         I_Document LoadDocument(object vrpDocument);
