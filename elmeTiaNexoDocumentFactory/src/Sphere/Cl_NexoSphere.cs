@@ -55,12 +55,11 @@ namespace elmeTia.NexoDocumentFactory.Sphere
         /// <param name="vrpPassword"></param>
         public void ConnectNexo(DanePolaczenia vrpDane, string vrpUser, string vrpPassword)
         {
-            DanePolaczenia polaczenie = vrpDane;
             MenedzerPolaczen menedzer = new MenedzerPolaczen();
             // The new handle replaces any handle already in the static field, so a second
             // ConnectNexo call moves every reader of vrcSfera onto the new connection. It is
             // stored only after login, so if login throws, later constructors try again.
-            Uchwyt sfera = menedzer.Polacz(polaczenie, ProductId.Subiekt);
+            Uchwyt sfera = menedzer.Polacz(vrpDane, ProductId.Subiekt);
             sfera.ZalogujOperatora(vrpUser, vrpPassword);
             vrcSfera = sfera;
         }
